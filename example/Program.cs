@@ -2,6 +2,7 @@
 // real classes of src/, runs them frame by frame on the stand-ins in stubs/ and presses buttons as
 // a player would. Steps go to standard output; the scripts' own log goes to standard error.
 using System;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -55,7 +56,7 @@ static class Program
 		view.cemraView.maxValue = 8;
 		Frame();
 		Frame();
-		Console.WriteLine("  active car: " + (cars.cr1.activeSelf ? "cr1" : "?") + ", camera's target: " + camera.playerCar.name + ", camera distance: " + camera.distance);
+		Console.WriteLine("  active car: " + new[] { cars.cr1, cars.cr2, cars.cr3, cars.cr4 }.Single(c => c.activeSelf).name + ", camera's target: " + camera.playerCar.name + ", camera distance: " + camera.distance);
 		Console.WriteLine("  steering wheel: " + car.GetComponent<RCCCarControllerV2>().steeringWheelControl + ", time left: " + timer.time.text);
 		for (int i = 1; i <= 4; i++) {
 			var coin = new GameObject("coin " + i);

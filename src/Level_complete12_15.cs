@@ -96,6 +96,7 @@ public class Level_complete12_15 : MonoBehaviour {
 
     public void next()
     {
+        main_menu.levelNo = main_menu.levelNo + 1;
         Application.LoadLevel(2);
         Time.timeScale = 1;
     }

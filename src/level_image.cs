@@ -67,18 +67,23 @@ public class level_image : MonoBehaviour
 			Lockimage8.SetActive (true);
 		}
 		else if (n == 8) {
-			// This branch clears only icon 8 and shows icon 9.
-			Lockimage8.SetActive (false);
-			Lockimage9.SetActive (true);
-		}
-		else if (n == 9) {
-			// From here on icon 8 is never cleared in these branches.
 			Lockimage2.SetActive (false);
 			Lockimage3.SetActive (false);
 			Lockimage4.SetActive (false);
 			Lockimage5.SetActive (false);
 			Lockimage6.SetActive (false);
 			Lockimage7.SetActive (false);
+			Lockimage8.SetActive (false);
+			Lockimage9.SetActive (true);
+		}
+		else if (n == 9) {
+			Lockimage2.SetActive (false);
+			Lockimage3.SetActive (false);
+			Lockimage4.SetActive (false);
+			Lockimage5.SetActive (false);
+			Lockimage6.SetActive (false);
+			Lockimage7.SetActive (false);
+			Lockimage8.SetActive (false);
 			Lockimage9.SetActive (false);
 			Lockimage10.SetActive (true);
 		}
@@ -89,6 +94,7 @@ public class level_image : MonoBehaviour
 			Lockimage5.SetActive (false);
 			Lockimage6.SetActive (false);
 			Lockimage7.SetActive (false);
+			Lockimage8.SetActive (false);
 			Lockimage9.SetActive (false);
 			Lockimage10.SetActive (false);
 			Lockimage11.SetActive (true);
@@ -100,6 +106,7 @@ public class level_image : MonoBehaviour
 			Lockimage5.SetActive (false);
 			Lockimage6.SetActive (false);
 			Lockimage7.SetActive (false);
+			Lockimage8.SetActive (false);
 			Lockimage9.SetActive (false);
 			Lockimage10.SetActive (false);
 			Lockimage11.SetActive (false);
@@ -112,6 +119,7 @@ public class level_image : MonoBehaviour
 			Lockimage5.SetActive (false);
 			Lockimage6.SetActive (false);
 			Lockimage7.SetActive (false);
+			Lockimage8.SetActive (false);
 			Lockimage9.SetActive (false);
 			Lockimage10.SetActive (false);
 			Lockimage11.SetActive (false);
@@ -125,6 +133,7 @@ public class level_image : MonoBehaviour
 			Lockimage5.SetActive (false);
 			Lockimage6.SetActive (false);
 			Lockimage7.SetActive (false);
+			Lockimage8.SetActive (false);
 			Lockimage9.SetActive (false);
 			Lockimage10.SetActive (false);
 			Lockimage11.SetActive (false);
@@ -139,6 +148,7 @@ public class level_image : MonoBehaviour
 			Lockimage5.SetActive (false);
 			Lockimage6.SetActive (false);
 			Lockimage7.SetActive (false);
+			Lockimage8.SetActive (false);
 			Lockimage9.SetActive (false);
 			Lockimage10.SetActive (false);
 			Lockimage11.SetActive (false);
@@ -147,13 +157,14 @@ public class level_image : MonoBehaviour
 			Lockimage14.SetActive (false);
 			Lockimage15.SetActive (true);
 		}
-		else if (n == 15) {
+		else if (n >= 15) {
 			Lockimage2.SetActive (false);
 			Lockimage3.SetActive (false);
 			Lockimage4.SetActive (false);
 			Lockimage5.SetActive (false);
 			Lockimage6.SetActive (false);
 			Lockimage7.SetActive (false);
+			Lockimage8.SetActive (false);
 			Lockimage9.SetActive (false);
 			Lockimage10.SetActive (false);
 			Lockimage11.SetActive (false);
@@ -164,7 +175,7 @@ public class level_image : MonoBehaviour
 
 		}
 		else {
-			// Any value outside 1 to 15 shows only the lock on level 2.
+			// Any value below 1 shows only the lock on level 2.
 			Lockimage2.SetActive (true);
 		}
     }

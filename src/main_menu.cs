@@ -297,14 +297,11 @@ public class main_menu : MonoBehaviour
     {
         Application.Quit();
     }
-    /// <summary>
-    /// Unlike quit, this leaves quitbool as it is, so if the prompt was opened by quit, the next
-    /// Escape toggles it open again rather than closing it.
-    /// </summary>
     public void quitno()
     {
         quitshow.SetActive(false);
         Main_menu.SetActive(true);
+        quitbool = false;
     }
 
     public void play()
@@ -507,7 +504,10 @@ public class main_menu : MonoBehaviour
         pbyellow.SetActive(true);
         nbyellow.SetActive(true);
         select2.SetActive(false);
-        select3.SetActive(true);
+        if (PlayerPrefs.GetInt("val1") == 1)
+        {
+            select3.SetActive(true);
+        }
         buy2.SetActive(true);
         yellow_player_cash.SetActive(true);
 
@@ -519,16 +519,16 @@ public class main_menu : MonoBehaviour
         red_player_cash.SetActive(false);
 
     }
-    /// <summary>
-    /// Moving back from blue to yellow shows select3 whether or not yellow is owned.
-    /// </summary>
     public void pbtnblue()
     {
         playeryellow.SetActive(true);
         nbyellow.SetActive(true);
         pbyellow.SetActive(true);
         select4.SetActive(false);
-        select3.SetActive(true);
+        if (PlayerPrefs.GetInt("val1") == 1)
+        {
+            select3.SetActive(true);
+        }
         buy2.SetActive(true);
         yellow_player_cash.SetActive(true);
 
@@ -547,7 +547,10 @@ public class main_menu : MonoBehaviour
         nbyellow.SetActive(false);
         buy2.SetActive(false);
         select3.SetActive(false);
-        select4.SetActive(true);
+        if (PlayerPrefs.GetInt("val2") == 2)
+        {
+            select4.SetActive(true);
+        }
         yellow_player_cash.SetActive(false);
 
         playerblue.SetActive(true);

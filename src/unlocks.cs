@@ -25,9 +25,9 @@ public class unlocks : MonoBehaviour
 
     void UnLock()
     {
-        // Starts at 2 because level 1 needs no unlock; Levels[i - 1] maps level i to index i-1, so
-        // the array needs at least unlockedLevels entries.
-        for (int i = 2; i <= unlockedLevels; i++)
+        // Starts at 2 because level 1 needs no unlock; Levels[i - 1] maps level i to index i-1, and
+        // the loop stops at the last button.
+        for (int i = 2; i <= unlockedLevels && i <= Levels.Length; i++)
         {
             Levels[i - 1].GetComponent<Button>().interactable = true;
         }      
