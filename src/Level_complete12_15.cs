@@ -34,17 +34,18 @@ public class Level_complete12_15 : MonoBehaviour {
             fst_park.SetActive(false);
             scend_park.SetActive(true);
             // Every qualifying entry starts another parking coroutine.
-            StartCoroutine(parking());
+            StartCoroutine("parking");
         }
     }
 
     /// <summary>
-    /// Any exiting collider resets the markers, whatever its tag.
+    /// Any exiting collider resets the markers and stops the pending result, whatever its tag.
     /// </summary>
     public void OnTriggerExit(Collider col)
     {
         fst_park.SetActive(true);
         scend_park.SetActive(false);
+        StopCoroutine("parking");
     }
 
    IEnumerator parking()

@@ -26,13 +26,14 @@ public class Level_complete3_4 : MonoBehaviour {
 		if(col.gameObject.tag == "complete" && bool_script123.fst_comp){
 			fst_park.SetActive (false);
 			scend_park.SetActive (true);
-			StartCoroutine(parking());
+			StartCoroutine("parking");
 		}
 	}
 
 	public void OnTriggerExit(Collider col){
 		fst_park.SetActive (true);
 		scend_park.SetActive (false);
+		StopCoroutine("parking");
 	}
 
 	IEnumerator parking(){

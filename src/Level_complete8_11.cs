@@ -27,13 +27,14 @@ public class Level_complete8_11 : MonoBehaviour {
 			fst_park.SetActive (false);
 			scend_park.SetActive (true);
 			// Re-entering the bay starts a fresh coroutine each time.
-			StartCoroutine(parking());
+			StartCoroutine("parking");
 		}
 	}
 
 	public void OnTriggerExit(Collider col){
 		fst_park.SetActive (true);
 		scend_park.SetActive (false);
+		StopCoroutine("parking");
 	}
 
 	IEnumerator parking(){

@@ -35,7 +35,7 @@ public class level_complete6_7 : MonoBehaviour
 			fst_park.SetActive (false);
 			scend_park.SetActive (true);
 
-			StartCoroutine (parking ());
+			StartCoroutine ("parking");
 
 
 
@@ -45,12 +45,14 @@ public class level_complete6_7 : MonoBehaviour
     
 
 	/// <summary>
-	/// Any collider leaving puts the markers back, not only the parking spot.
+	/// Any collider leaving puts the markers back and stops the pending result, not only the parking
+	/// spot.
 	/// </summary>
 	public void OnTriggerExit (Collider col)
 	{
 		fst_park.SetActive (true);
 		scend_park.SetActive (false);
+		StopCoroutine ("parking");
 	}
 
 	IEnumerator parking ()

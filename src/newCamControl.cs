@@ -11,7 +11,7 @@ public class newCamControl : MonoBehaviour
     void Start()
     {
         // Waits one second so CamControl is looked up after it has had time to appear;
-        // SwitchCameras before then hits a null reference.
+        // SwitchCameras before then looks it up itself.
         Invoke("CamChecking", 1);
     }
 
@@ -22,6 +22,8 @@ public class newCamControl : MonoBehaviour
 
     public void SwitchCameras()
     {
+        if (myCamControl == null)
+            CamChecking();
         myCamControl.Switch();
     }
 

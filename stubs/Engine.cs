@@ -16,6 +16,7 @@ public static class Engine
 		public IEnumerator body;
 		public float wait;
 		public int frame;
+		public string name;
 	}
 
 	internal static readonly List<GameObject> objects = new List<GameObject>();
@@ -83,11 +84,17 @@ public static class Engine
 		return objects.ToList().SelectMany(o => o.components.ToList()).OfType<MonoBehaviour>().ToList();
 	}
 
-	internal static void StartCoroutine(MonoBehaviour owner, IEnumerator body)
+	internal static void StartCoroutine(MonoBehaviour owner, IEnumerator body, string name = null)
 	{
-		var routine = new Routine { owner = owner, body = body, frame = frame };
+		var routine = new Routine { owner = owner, body = body, frame = frame, name = name };
 		routines.Add(routine);
 		Step(routine);
+	}
+
+	/// <summary>Ends the owner's coroutines that were started by the method's name.</summary>
+	internal static void StopCoroutine(MonoBehaviour owner, string name)
+	{
+		routines.RemoveAll(routine => routine.owner == owner && routine.name == name);
 	}
 
 	static void Step(Routine routine)

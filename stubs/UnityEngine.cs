@@ -155,6 +155,17 @@ namespace UnityEngine
 			Engine.StartCoroutine(this, routine);
 		}
 
+		public void StartCoroutine(string methodName)
+		{
+			var method = GetType().GetMethod(methodName, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+			Engine.StartCoroutine(this, (IEnumerator)method.Invoke(this, null), methodName);
+		}
+
+		public void StopCoroutine(string methodName)
+		{
+			Engine.StopCoroutine(this, methodName);
+		}
+
 		public void Invoke(string methodName, float time)
 		{
 			StartCoroutine(After(time, methodName));

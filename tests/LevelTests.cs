@@ -158,7 +158,10 @@ public class LevelTests : GameTest
 		Assert.Equal(0, Time.timeScale);
 	}
 
-	/// <summary>A car with the level's scripts gets the target's coins, parks, and leaves again.</summary>
+	/// <summary>
+	/// A car with the level's scripts gets the target's coins, drives through the bay, which
+	/// settles nothing, then parks and leaves again.
+	/// </summary>
 	static void Parks<TLevel, TCoins>(int target, int reward) where TLevel : MonoBehaviour where TCoins : MonoBehaviour
 	{
 		var car = new GameObject("car");
@@ -172,6 +175,11 @@ public class LevelTests : GameTest
 		Engine.Run(4);
 		Assert.False(level.getcoins.activeSelf);
 		var bay = Tagged("complete");
+		car.SendMessage("OnTriggerStay", bay);
+		car.SendMessage("OnTriggerEnter", bay);
+		car.SendMessage("OnTriggerExit", bay);
+		Engine.Run(3);
+		Assert.False(level.level_complete.activeSelf);
 		car.SendMessage("OnTriggerStay", bay);
 		car.SendMessage("OnTriggerEnter", bay);
 		Assert.True(level.scend_park.activeSelf && !level.fst_park.activeSelf);
