@@ -133,11 +133,13 @@ public static class Engine
 		routines.Clear();
 	}
 
-	/// <summary>Calls a script's method by name, public or private, with the value when it takes one.</summary>
-	internal static void Call(MonoBehaviour behaviour, string methodName, object value = null)
+	/// <summary>
+	/// Calls a script's method by name, public or private, with the value when it takes one, and
+	/// returns what it returns.
+	/// </summary>
+	internal static object Call(MonoBehaviour behaviour, string methodName, object value = null)
 	{
 		var method = behaviour.GetType().GetMethod(methodName, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
-		if (method != null)
-			method.Invoke(behaviour, BindingFlags.DoNotWrapExceptions, null, method.GetParameters().Length == 1 ? new[] { value } : null, null);
+		return method?.Invoke(behaviour, BindingFlags.DoNotWrapExceptions, null, method.GetParameters().Length == 1 ? new[] { value } : null, null);
 	}
 }

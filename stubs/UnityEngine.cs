@@ -157,8 +157,7 @@ namespace UnityEngine
 
 		public void StartCoroutine(string methodName)
 		{
-			var method = GetType().GetMethod(methodName, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-			Engine.StartCoroutine(this, (IEnumerator)method.Invoke(this, null), methodName);
+			Engine.StartCoroutine(this, (IEnumerator)Engine.Call(this, methodName), methodName);
 		}
 
 		public void StopCoroutine(string methodName)
