@@ -231,9 +231,9 @@ public class main_menu : MonoBehaviour
     {
         if (Advertisement.IsReady())
         {
-            ShowOptions opitons = new ShowOptions();
-            opitons.resultCallback = HandleShowResult;
-            Advertisement.Show("rewardedVideo", opitons);
+            ShowOptions options = new ShowOptions();
+            options.resultCallback = HandleShowResult;
+            Advertisement.Show("rewardedVideo", options);
         }
     }
     void HandleShowResult(ShowResult result)
@@ -309,7 +309,7 @@ public class main_menu : MonoBehaviour
         Main_menu.SetActive(false);
         carselection.SetActive(true);
         GetComponent<AudioSource>().Play();
-        if ((PlayerPrefs.GetString("adsRemove") != "yes") && (PlayerPrefs.GetString("adsRemove") != "yes"))
+        if (PlayerPrefs.GetString("adsRemove") != "yes")
         {
             AdsManager.Instance.ShowInterstitial();
         }
