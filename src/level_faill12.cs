@@ -24,9 +24,9 @@ public class level_faill12 : MonoBehaviour
 
     }
 
-	public void OnCollisionEnter(Collision torteria)
+	public void OnCollisionEnter(Collision col)
     {
-		if (torteria.gameObject.tag == "stop")
+		if (col.gameObject.tag == "stop")
         {
 			life.value = life.value - 10f;
 
@@ -43,9 +43,9 @@ public class level_faill12 : MonoBehaviour
 
     }
 
-	public void OnTriggerEnter(Collider torteria)
+	public void OnTriggerEnter(Collider col)
 	{
-		if (torteria.gameObject.tag == "fail") {
+		if (col.gameObject.tag == "fail") {
 			
 			level_fail.SetActive(true);
 			Time.timeScale = 0; 
