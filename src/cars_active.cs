@@ -29,7 +29,7 @@ public class cars_active : MonoBehaviour {
 			cr4.SetActive (false);
                  
 			// cam1 must carry an RCCCarCamera, or this throws.
-			cam1.GetComponent<RCCCarCamera>().playerCar = cr1.gameObject.transform;
+			cam1.GetComponent<RCCCarCamera>().playerCar = cr1.transform;
 		    
 		}
 
@@ -38,7 +38,7 @@ public class cars_active : MonoBehaviour {
 			cr2.SetActive (true);
 			cr3.SetActive (false);
 			cr4.SetActive (false);
-			cam1.GetComponent<RCCCarCamera>().playerCar = cr2.gameObject.transform;
+			cam1.GetComponent<RCCCarCamera>().playerCar = cr2.transform;
 		}
 
 		if (main_menu.CarSelect == 3) {
@@ -46,7 +46,7 @@ public class cars_active : MonoBehaviour {
 			cr2.SetActive (false);
 			cr3.SetActive (true);
 			cr4.SetActive (false);
-			cam1.GetComponent<RCCCarCamera>().playerCar = cr3.gameObject.transform;
+			cam1.GetComponent<RCCCarCamera>().playerCar = cr3.transform;
 		}
 
 		if (main_menu.CarSelect == 4) {
@@ -54,7 +54,7 @@ public class cars_active : MonoBehaviour {
 			cr2.SetActive (false);
 			cr3.SetActive (false);
 			cr4.SetActive (true);
-			cam1.GetComponent<RCCCarCamera>().playerCar = cr4.gameObject.transform;
+			cam1.GetComponent<RCCCarCamera>().playerCar = cr4.transform;
 		}
 
 	}
