@@ -118,7 +118,7 @@ public class main_menu : MonoBehaviour
         {
             quit();
             if ((PlayerPrefs.GetString("adsRemove") != "yes"))
-                AdsManager.Instance.ShowApplovzzzinHeyzapp();
+                AdsManager.Instance.ShowApplovinHeyzapp();
         }
         // Cash is re-read every frame so rewards and purchases show without a refresh call.
         Totalscore.text = PlayerPrefs.GetInt("Totalscr").ToString();

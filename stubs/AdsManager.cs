@@ -14,7 +14,7 @@ public class AdsManager
 	public void ShownativeaddsmallTopLeft() { Log("small native ad at top left shown"); }
 	public void ShowHeyzappUnity() { Log("Heyzap and Unity ad shown"); }
 	public void ShowInterstitial() { Log("interstitial shown"); }
-	public void ShowApplovzzzinHeyzapp() { Log("AppLovin and Heyzap ad shown"); }
+	public void ShowApplovinHeyzapp() { Log("AppLovin and Heyzap ad shown"); }
 
 	static void Log(string what)
 	{
